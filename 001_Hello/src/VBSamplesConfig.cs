@@ -1,0 +1,45 @@
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.Win32;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Hello
+{
+	[StandardModule]
+	internal sealed class VBSamplesConfig
+	{
+		/// <summary>
+		/// Reads a named value from the samples key under HKLM. It throws if the key or the value
+		/// is missing, so callers never get null back.
+		/// </summary>
+		public static string GetValueString(string ValueName)
+		{
+			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\\\ABBYY\\\\RC SDK\\\\01\\\\ReceiptCapture\\\\Samples");
+			if (key == null)
+			{
+				throw new Exception("Error in registry.");
+			}
+			object objectValue2 = RuntimeHelpers.GetObjectValue(key.GetValue(ValueName));
+			if (objectValue2 == null)
+			{
+				throw new Exception("Error in registry.");
+			}
+			return objectValue2.ToString();
+		}
+
+		public static string GetDllFolder()
+		{
+			return VBSamplesConfig.GetValueString("DllFolder");
+		}
+
+		public static string GetCustomerProjectId()
+		{
+			return VBSamplesConfig.GetValueString("License");
+		}
+
+		public static string GetSamplesFolder()
+		{
+			return VBSamplesConfig.GetValueString("SamplesFolder");
+		}
+	}
+}
