@@ -41,7 +41,7 @@ namespace Hello
 		[STAThread]
 		public static void Main()
 		{
-			Application.Run(My.MyProject.Forms.HelloForm);
+			Application.Run(HelloForm.DefInstance);
 		}
 
 		/// <summary>
@@ -260,7 +260,7 @@ namespace Hello
 					IReceipts receipts = recognizer.Receipts;
 					if (receipts.Count > 0)
 					{
-						IReceipt receipt = receipts.get_Element(0);
+						IReceipt receipt = receipts[0];
 						IXmlExportParams exportParams = EngineLoader.Engine.CreateXmlExportParams();
 						exportParams.WriteLineItems = true;
 						exportParams.WriteExtendedFields = true;

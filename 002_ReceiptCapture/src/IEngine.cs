@@ -132,5 +132,33 @@ namespace ReceiptCapture
         [DispId(28)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ImageOpeningParams CreateImageOpeningParams();
+
+        /// <summary>
+        /// Handle of the caller's window, for the engine's own dialogs.
+        /// </summary>
+        [DispId(1)]
+        long ParentWindow
+        {
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(2)]
+        string ApplicationTitle
+        {
+            [DispId(2)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [DispId(2)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
     }
 }

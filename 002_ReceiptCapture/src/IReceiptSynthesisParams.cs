@@ -14,8 +14,8 @@ namespace ReceiptCapture
     public interface IReceiptSynthesisParams
     {
         /// <summary>
-        /// DispIds start at 3 here. Ids 1 and 2 are not declared on this interface, so do not reuse
-        /// them.
+        /// The methods start at DispId 3; CountriesOfOrigin below takes 1, and 2 is not declared
+        /// on this interface, so do not reuse it.
         /// </summary>
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -34,5 +34,20 @@ namespace ReceiptCapture
             [In]
             [MarshalAs(UnmanagedType.Interface)]
             ICommodityEtalon CommodityEtalon);
+
+        /// <summary>
+        /// ReceiptCountriesEnum values, cast to int.
+        /// </summary>
+        [DispId(1)]
+        int CountriesOfOrigin
+        {
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
     }
 }

@@ -18,23 +18,19 @@ namespace ReceiptCapture
         /// Every field interface exposes its owning Engine under DispId 1.
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Value { get; }
 
         /// <summary>
         /// Three-valued flag, so it can report an undetermined state as well as true or false.
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         ThreeValuedLogicEnum IsSuspicious { get; }
 
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRecognizedText RecognizedText { get; }
 
@@ -42,30 +38,25 @@ namespace ReceiptCapture
         /// Float form of the amount, for callers that need the fractional part.
         /// </summary>
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         float AsFloat { get; }
 
         [DispId(6)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string Name { get; }
 
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Rate { get; }
 
         /// <summary>
         /// Confidence of the recognition result for this field.
         /// </summary>
         [DispId(8)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         float Confidence { get; }
 
         /// <summary>
         /// Image area on the scanned receipt that the value was read from.
         /// </summary>
         [DispId(9)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRegion Region { get; }
     }

@@ -29,12 +29,10 @@ namespace ReceiptCapture
         /// </summary>
         [IndexerName("Element")]
         [DispId(0)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IReceiptTaxField this[[In] int Index] { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
@@ -43,7 +41,6 @@ namespace ReceiptCapture
         /// before looping.
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Count { get; }
 
         [DispId(4)]

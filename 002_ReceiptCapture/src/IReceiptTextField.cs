@@ -15,28 +15,23 @@ namespace ReceiptCapture
     public interface IReceiptTextField
     {
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRecognizedText RecognizedText { get; }
 
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         float Confidence { get; }
 
         /// <summary>
         /// Tri-state flag, so callers must handle an undetermined answer as well as true and false.
         /// </summary>
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         ThreeValuedLogicEnum IsSuspicious { get; }
 
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRegion Region { get; }
     }

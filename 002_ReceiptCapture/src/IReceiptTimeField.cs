@@ -14,7 +14,6 @@ namespace ReceiptCapture
     public interface IReceiptTimeField
     {
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
@@ -23,35 +22,28 @@ namespace ReceiptCapture
         /// 14:05:09.
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Second { get; }
 
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Minute { get; }
 
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Hour { get; }
 
         /// <summary>
         /// Raw text the time was parsed from, kept so it can be shown or corrected.
         /// </summary>
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRecognizedText RecognizedText { get; }
 
         [DispId(6)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         float Confidence { get; }
 
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         ThreeValuedLogicEnum IsSuspicious { get; }
 
         [DispId(8)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRegion Region { get; }
     }

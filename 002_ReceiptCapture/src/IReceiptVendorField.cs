@@ -11,7 +11,6 @@ namespace ReceiptCapture
     public interface IReceiptVendorField
     {
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
@@ -20,12 +19,10 @@ namespace ReceiptCapture
         /// raw recognized string.
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string NormalizedValue { get; }
 
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRecognizedText RecognizedText { get; }
 
@@ -34,15 +31,12 @@ namespace ReceiptCapture
         /// indicators are separate.
         /// </summary>
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         float Confidence { get; }
 
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         ThreeValuedLogicEnum IsSuspicious { get; }
 
         [DispId(6)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IRegion Region { get; }
     }

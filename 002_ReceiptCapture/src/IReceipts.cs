@@ -25,12 +25,10 @@ namespace ReceiptCapture
         /// </summary>
         [IndexerName("Element")]
         [DispId(0)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IReceipt this[[In] int Index] { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
@@ -39,7 +37,6 @@ namespace ReceiptCapture
         /// refers to these entries.
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Count { get; }
 
         [DispId(4)]

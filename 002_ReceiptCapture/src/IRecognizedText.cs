@@ -14,12 +14,10 @@ namespace ReceiptCapture
     public interface IRecognizedText
     {
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string Text { get; }
 

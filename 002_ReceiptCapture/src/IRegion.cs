@@ -14,12 +14,10 @@ namespace ReceiptCapture
     public interface IRegion
     {
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Engine Application { get; }
 
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int Count { get; }
 
         /// <summary>
@@ -28,7 +26,6 @@ namespace ReceiptCapture
         /// </summary>
         [DispId(3)]
         [IndexerName("Left")]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         int this[[In] int Index] { get; }
 
         /// <summary>
@@ -54,12 +51,10 @@ namespace ReceiptCapture
         /// Single rectangle that encloses every part of the region.
         /// </summary>
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IFRRectangle BoundingRectangle { get; }
 
         [DispId(8)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsEmpty { get; }
 
         /// <summary>

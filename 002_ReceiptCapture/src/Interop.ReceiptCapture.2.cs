@@ -716,7 +716,7 @@ namespace ReceiptCapture {
     }
     
     /// <summary>
-    /// Recognizer interface. Its DispIds start at 2 and skip 7, and the declarations must keep
+    /// Recognizer interface. Its DispIds start at 2, and the declarations must keep
     /// those exact numbers and this order to match the engine's type library.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("1000100D-0000-45EB-9870-5C314C11B63F")]
@@ -759,6 +759,17 @@ namespace ReceiptCapture {
         [System.Runtime.InteropServices.DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void Close();
+        
+        /// <summary>
+        /// Function Receipts
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        ReceiptCapture.IReceipts Receipts {
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
         
         /// <summary>
         /// Function SaveToFolder

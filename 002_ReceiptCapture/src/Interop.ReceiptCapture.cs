@@ -128,6 +128,15 @@ namespace ReceiptCapture {
         
         [System.Runtime.InteropServices.DispIdAttribute(5)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Path);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        ReceiptCapture.ThreeStatePropertyValueEnum TreatAsPhoto {
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            set;
+        }
     }
     
     /// <summary>
@@ -151,7 +160,7 @@ namespace ReceiptCapture {
     }
     
     /// <summary>
-    /// A dual interface whose declared members start at DispId 9. Keep the declaration order stable
+    /// A dual interface whose methods start at DispId 9, below them its two properties. Keep the declaration order stable
     /// for the same reason as the other imported interfaces.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
@@ -170,6 +179,24 @@ namespace ReceiptCapture {
         
         [System.Runtime.InteropServices.DispIdAttribute(11)]
         void LoadFromFile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Path);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        bool CorrectOrientation {
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        ReceiptCapture.ThreeStatePropertyValueEnum CorrectSkew {
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            get;
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            set;
+        }
     }
     
     /// <summary>

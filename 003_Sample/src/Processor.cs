@@ -90,7 +90,7 @@ namespace Sample
 
             // Only the first receipt in the file is kept, even when the engine finds more than
             // one.
-            receipt = recognizer.Receipts.get_Element(0);
+            receipt = recognizer.Receipts[0];
 
             setProgress(100);
         }

@@ -61,6 +61,12 @@ namespace Sample
             get { return lineItems; }
         }
 
+        // Gets the currency of the receipt
+        public string Currency
+        {
+            get { return currency; }
+        }
+
         #endregion // Public properties
 
         #region Add method

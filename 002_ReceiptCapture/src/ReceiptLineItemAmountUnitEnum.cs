@@ -1,0 +1,4 @@
+namespace ReceiptCapture {
+    public enum ReceiptLineItemAmountUnitEnum {
+    }
+}
