@@ -37,7 +37,7 @@ namespace Sample
             Text = "Receipt Sample";
             ClientSize = new Size(1000, 700);
 
-            countryComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
+            countryComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true, Dock = DockStyle.Top };
             foreach (ReceiptCountriesEnum country in Enum.GetValues(typeof(ReceiptCountriesEnum)))
                 countryComboBox.Items.Add(new ReceiptCountry(country));
             countryComboBox.Format += (sender, e) => e.Value = ((ReceiptCountry)e.ListItem).Country.ToString();
@@ -81,11 +81,12 @@ namespace Sample
                     dialog.InitialDirectory = Path.Combine(VBSamplesConfig.GetSamplesFolder(), "SampleImages");
                     if (dialog.ShowDialog(this) != DialogResult.OK)
                         return;
-                    showImage(dialog.FileName);
+                    showImage(null);
                     ProcessingSettings settings = new ProcessingSettings();
                     settings.Country = ((ReceiptCountry)countryComboBox.SelectedItem).Country;
                     settings.TreatAsPhoto = treatAsPhotoCheckBox.Checked;
                     processor.Process(dialog.FileName, settings);
+                    showImage(dialog.FileName);
                     showFields(processor.Receipt);
                 }
             }
@@ -96,14 +97,14 @@ namespace Sample
             }
         }
 
-        // Shows the image and clears the fields of the one before.
+        // Shows the image, or none for null, and clears the fields of the one before.
         private void showImage(string imagePath)
         {
             receiptFields = null;
             selectedField = null;
             fieldsPanel.Controls.Clear();
             Image previous = pictureBox.Image;
-            pictureBox.Image = Image.FromFile(imagePath);
+            pictureBox.Image = imagePath == null ? null : Image.FromFile(imagePath);
             if (previous != null)
                 previous.Dispose();
         }
