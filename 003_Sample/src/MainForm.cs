@@ -92,8 +92,11 @@ namespace Sample
             }
             catch (Exception ex)
             {
-                statusLabel.Text = "";
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                statusLabel.Text = "";
             }
         }
 
