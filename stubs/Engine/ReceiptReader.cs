@@ -42,16 +42,16 @@ namespace ReceiptCaptureEngine
             for (int i = 0; i < lines.Count; i++)
             {
                 List<Word> line = lines[i];
-                int found = 0;
+                bool headerLine = false;
                 for (int j = 0; j < line.Count; j++)
                 {
                     string text = line[j].Text;
                     if (receipt.Phone == null && isWord(text, "Tel") && (receipt.Phone = numberAfter(line, j)) != null)
-                        found++;
+                        headerLine = true;
                     else if (receipt.Fax == null && isWord(text, "Fax") && (receipt.Fax = numberAfter(line, j)) != null)
-                        found++;
-                    else if (receipt.Date == null && date.IsMatch(text))
-                        found += (receipt.Date = dateField(line[j])) != null ? 1 : 0;
+                        headerLine = true;
+                    else if (receipt.Date == null && date.IsMatch(text) && (receipt.Date = dateField(line[j])) != null)
+                        headerLine = true;
                     else if (receipt.Time == null && time.IsMatch(text))
                     {
                         Match match = time.Match(text);
@@ -61,7 +61,7 @@ namespace ReceiptCaptureEngine
                             Minute = int.Parse(match.Groups[2].Value),
                             Second = match.Groups[3].Success ? int.Parse(match.Groups[3].Value) : 0
                         };
-                        found++;
+                        headerLine = true;
                     }
                     else if (receipt.VatNumber == null && isWord(text, "VAT") && j + 2 < line.Count && isWord(line[j + 1].Text, "ID"))
                         receipt.VatNumber = new Field(new[] { line[j + 2] }) { NormalizedValue = line[j + 2].Text };
@@ -71,7 +71,7 @@ namespace ReceiptCaptureEngine
                         receipt.CardType = cardTypeOf(line);
                     }
                 }
-                if (found > 0 && i < total)
+                if (headerLine && i < total)
                     header = Math.Max(header, i);
             }
 
