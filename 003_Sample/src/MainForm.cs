@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -116,13 +117,8 @@ namespace Sample
         private void showFields(IReceipt receipt)
         {
             receiptFields = FieldsOf(receipt);
-            foreach (ReceiptField field in receiptFields.Fields)
+            foreach (ReceiptField field in shownFields())
                 addLabel(field);
-            foreach (ReceiptLineItem item in receiptFields.LineItems)
-            {
-                addLabel(item.Name);
-                addLabel(item.Total);
-            }
             fieldsPanel.Controls.Add(new Label { Text = "Currency: " + receiptFields.Currency, AutoSize = true });
             pictureBox.Invalidate();
         }
@@ -164,23 +160,29 @@ namespace Sample
         {
             if (receiptFields == null)
                 return;
-            foreach (ReceiptField field in receiptFields.Fields)
-                outline(e.Graphics, field);
-            foreach (ReceiptLineItem item in receiptFields.LineItems)
-            {
-                outline(e.Graphics, item.Name);
-                outline(e.Graphics, item.Total);
-            }
-            if (selectedField != null && !selectedField.Region.IsEmpty)
-                using (Pen pen = new Pen(ReceiptField.selectedFieldColor, 3))
-                    e.Graphics.DrawRectangle(pen, selectedField.Region);
+            foreach (ReceiptField field in shownFields())
+                outline(e.Graphics, field, field.FieldColor, 2);
+            if (selectedField != null)
+                outline(e.Graphics, selectedField, ReceiptField.selectedFieldColor, 3);
         }
 
-        private static void outline(Graphics graphics, ReceiptField field)
+        // Every field of the receipt, then each line item's name and total.
+        private IEnumerable<ReceiptField> shownFields()
+        {
+            foreach (ReceiptField field in receiptFields.Fields)
+                yield return field;
+            foreach (ReceiptLineItem item in receiptFields.LineItems)
+            {
+                yield return item.Name;
+                yield return item.Total;
+            }
+        }
+
+        private static void outline(Graphics graphics, ReceiptField field, Color color, int width)
         {
             if (field.Region.IsEmpty)
                 return;
-            using (Pen pen = new Pen(field.FieldColor, 2))
+            using (Pen pen = new Pen(color, width))
                 graphics.DrawRectangle(pen, field.Region);
         }
     }

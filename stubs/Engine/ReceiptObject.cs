@@ -114,14 +114,13 @@ namespace ReceiptCaptureEngine
         private readonly Field name;
         private readonly Field total;
 
-        public LineItemObject(string itemName, Field name, Field total)
+        public LineItemObject(Field name, Field total)
         {
-            ItemName = itemName;
             this.name = name;
             this.total = total;
         }
 
-        public string ItemName { get; }
+        public string ItemName => name.RecognizedText.Text;
         public int Total => total.Value;
 
         public IReceiptTextField GetComponent(ReceiptLineItemComponentTypeEnum ComponentType)

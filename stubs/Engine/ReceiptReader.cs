@@ -20,7 +20,7 @@ namespace ReceiptCaptureEngine
 
         public static IReceipt Read(List<List<Word>> lines, string currency)
         {
-            int total = lines.FindIndex(line => isLabelled(line, "TOTAL") && amountOf(line) != null);
+            int total = amountLine(lines, "TOTAL");
             if (total < 0)
                 return null;
             ReceiptObject receipt = new ReceiptObject { Currency = currency };
@@ -75,12 +75,12 @@ namespace ReceiptCaptureEngine
                     header = Math.Max(header, i);
             }
 
-            int subtotal = lines.FindIndex(line => isLabelled(line, "SUBTOTAL") && amountOf(line) != null);
+            int subtotal = amountLine(lines, "SUBTOTAL");
             if (subtotal >= 0)
                 receipt.Subtotal = moneyField(amountOf(lines[subtotal]));
-            List<Word> tax = lines.FirstOrDefault(line => (isLabelled(line, "TAX") || isLabelled(line, "VAT")) && amountOf(line) != null);
-            if (tax != null)
-                receipt.TotalTax = moneyField(amountOf(tax));
+            int tax = amountLine(lines, "TAX", "VAT");
+            if (tax >= 0)
+                receipt.TotalTax = moneyField(amountOf(lines[tax]));
             receipt.Tender = tenderOf(lines);
 
             // Line items: the lines between the header and the first SUBTOTAL or TOTAL line that
@@ -93,7 +93,7 @@ namespace ReceiptCaptureEngine
                 if (last != null)
                 {
                     List<Word> name = lines[i].Take(lines[i].Count - 1).ToList();
-                    items.Add(new LineItemObject(textOf(name), new Field(name), moneyField(last)));
+                    items.Add(new LineItemObject(new Field(name), moneyField(last)));
                 }
             }
             receipt.LineItems = new LineItemsObject(items);
@@ -110,9 +110,11 @@ namespace ReceiptCaptureEngine
             return string.Equals(text.TrimEnd('.', ':'), label, StringComparison.OrdinalIgnoreCase);
         }
 
-        private static bool isLabelled(List<Word> line, string label)
+        // The index of the first line that starts with one of the labels and ends in an amount,
+        // or -1.
+        private static int amountLine(List<List<Word>> lines, params string[] labels)
         {
-            return isWord(line[0].Text, label);
+            return lines.FindIndex(line => labels.Any(label => isWord(line[0].Text, label)) && amountOf(line) != null);
         }
 
         // The last word of the line when it is an amount, else null.
