@@ -31,8 +31,8 @@ namespace Sample
             colorState = ForeColor;
             fontState = Font;
             ForeColor = Color.Blue;
-            // A new underlined font is built from the saved one. That font is not disposed when
-            // the saved font is put back.
+            // A new underlined font is built from the saved one. It is disposed when the saved
+            // font is put back.
             Font = new Font(fontState, FontStyle.Underline);
             Cursor = Cursors.Hand;
             base.OnMouseEnter(e);
@@ -41,7 +41,9 @@ namespace Sample
         protected override void OnMouseLeave(EventArgs e)
         {
             ForeColor = colorState;
+            Font underlined = Font;
             Font = fontState;
+            underlined.Dispose();
             Cursor = Cursors.Default;
             base.OnMouseLeave(e);
         }
