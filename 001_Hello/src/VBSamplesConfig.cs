@@ -14,7 +14,7 @@ namespace Hello
 		/// </summary>
 		public static string GetValueString(string ValueName)
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\\\ABBYY\\\\RC SDK\\\\01\\\\ReceiptCapture\\\\Samples");
+			using RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\\\ABBYY\\\\RC SDK\\\\01\\\\ReceiptCapture\\\\Samples");
 			if (key == null)
 			{
 				throw new Exception("Error in registry.");
