@@ -101,12 +101,13 @@ namespace Sample
             }
         }
 
-        // Shows the image, or none for null, and clears the fields of the one before.
+        // Shows the image, or none for null, and disposes the field labels of the one before.
         private void showImage(string imagePath)
         {
             receiptFields = null;
             selectedField = null;
-            fieldsPanel.Controls.Clear();
+            while (fieldsPanel.Controls.Count > 0)
+                fieldsPanel.Controls[0].Dispose();
             Image previous = pictureBox.Image;
             pictureBox.Image = imagePath == null ? null : Image.FromFile(imagePath);
             if (previous != null)
