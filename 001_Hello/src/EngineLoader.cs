@@ -56,8 +56,7 @@ namespace Hello
 			FileSystem.ChDir(VBSamplesConfig.GetDllFolder());
 			string customerProjectId = VBSamplesConfig.GetCustomerProjectId();
 			string name = "ReceiptCapture.dll";
-			// The literal 8 is the LOAD_WITH_ALTERED_SEARCH_PATH value above.
-			EngineLoader.dllHandle = EngineLoader.LoadLibraryEx(ref name, 0L, 8L);
+			EngineLoader.dllHandle = EngineLoader.LoadLibraryEx(ref name, 0L, EngineLoader.LOAD_WITH_ALTERED_SEARCH_PATH);
 			try
 			{
 				name = "GetEngineObject";
@@ -85,8 +84,7 @@ namespace Hello
 				EngineLoader.dllCanUnloadNowFunc = (EngineLoader.DllCanUnloadNow)Marshal.GetDelegateForFunctionPointer(dllCanUnloadNowPtr, typeof(EngineLoader.DllCanUnloadNow));
 				// Engine is filled through the ref argument. A failure HRESULT becomes an
 				// exception here and runs the cleanup below.
-				int num = EngineLoader.getEngineObjectFunc(customerProjectId, ref EngineLoader.Engine);
-				Marshal.ThrowExceptionForHR(num);
+				Marshal.ThrowExceptionForHR(EngineLoader.getEngineObjectFunc(customerProjectId, ref EngineLoader.Engine));
 			}
 			catch (Exception ex)
 			{
@@ -119,12 +117,12 @@ namespace Hello
 				return;
 			}
 			EngineLoader.Engine = null;
-			int num = EngineLoader.deinitializeEngineFunc();
+			EngineLoader.deinitializeEngineFunc();
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
 			GC.Collect();
-			num = EngineLoader.dllCanUnloadNowFunc();
-			if (num == 0)
+			int hresult = EngineLoader.dllCanUnloadNowFunc();
+			if (hresult == 0)
 			{
 				EngineLoader.FreeLibrary(EngineLoader.dllHandle);
 			}
@@ -132,7 +130,7 @@ namespace Hello
 			EngineLoader.getEngineObjectFunc = null;
 			EngineLoader.deinitializeEngineFunc = null;
 			EngineLoader.dllCanUnloadNowFunc = null;
-			Marshal.ThrowExceptionForHR(num);
+			Marshal.ThrowExceptionForHR(hresult);
 		}
 	}
 }
