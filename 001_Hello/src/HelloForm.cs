@@ -95,17 +95,15 @@ namespace Hello
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Go_Click);
-				Button button = this._Go;
-				if (button != null)
+				EventHandler handler = new EventHandler(this.Go_Click);
+				if (this._Go != null)
 				{
-					button.Click -= value2;
+					this._Go.Click -= handler;
 				}
 				this._Go = value;
-				button = this._Go;
-				if (button != null)
+				if (this._Go != null)
 				{
-					button.Click += value2;
+					this._Go.Click += handler;
 				}
 			}
 		}
@@ -146,17 +144,15 @@ namespace Hello
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Close_Click);
-				Button button = this._CloseButton;
-				if (button != null)
+				EventHandler handler = new EventHandler(this.Close_Click);
+				if (this._CloseButton != null)
 				{
-					button.Click -= value2;
+					this._CloseButton.Click -= handler;
 				}
 				this._CloseButton = value;
-				button = this._CloseButton;
-				if (button != null)
+				if (this._CloseButton != null)
 				{
-					button.Click += value2;
+					this._CloseButton.Click += handler;
 				}
 			}
 		}
@@ -248,23 +244,20 @@ namespace Hello
 			{
 				try
 				{
-					string text = "Loading image...";
-					this.DisplayMessage(ref text);
+					this.DisplayMessage("Loading image...");
 					recognizer.AddImageFile(imagePath, null);
-					text = "Recognizing...";
-					this.DisplayMessage(ref text);
+					this.DisplayMessage("Recognizing...");
 					recognizer.Process(null, null);
-					text = "Saving results...";
-					this.DisplayMessage(ref text);
+					this.DisplayMessage("Saving results...");
 					string xmlPath = Path.Combine(VBSamplesConfig.GetSamplesFolder(), "SampleImages\\Receipt_01.xml");
 					IReceipts receipts = recognizer.Receipts;
 					if (receipts.Count > 0)
 					{
 						IReceipt receipt = receipts[0];
-						IXmlExportParams exportParams = EngineLoader.Engine.CreateXmlExportParams();
+						XmlExportParams exportParams = EngineLoader.Engine.CreateXmlExportParams();
 						exportParams.WriteLineItems = true;
 						exportParams.WriteExtendedFields = true;
-						receipt.ExportToXml(xmlPath, (XmlExportParams)exportParams);
+						receipt.ExportToXml(xmlPath, exportParams);
 						// Explorer opens the file with the program associated with .xml, and the
 						// call does not wait for it.
 						Interaction.Shell("Explorer.exe \"" + xmlPath + "\"", AppWinStyle.NormalFocus, false, -1);
@@ -290,13 +283,11 @@ namespace Hello
 		private void Go_Click(object eventSender, EventArgs eventArgs)
 		{
 			this.Go.Enabled = false;
-			string text;
 			try
 			{
 				try
 				{
-					text = "Initializing Engine...";
-					this.DisplayMessage(ref text);
+					this.DisplayMessage("Initializing Engine...");
 					EngineLoader.LoadFREngine();
 					EngineLoader.Engine.ParentWindow = base.Handle.ToInt64();
 					EngineLoader.Engine.ApplicationTitle = this.Text;
@@ -311,16 +302,14 @@ namespace Hello
 			}
 			finally
 			{
-				text = "Deinitializing Engine...";
-				this.DisplayMessage(ref text);
+				this.DisplayMessage("Deinitializing Engine...");
 				EngineLoader.UnloadReceiptCaptureEngine();
-				text = "";
-				this.DisplayMessage(ref text);
+				this.DisplayMessage("");
 			}
 			this.Go.Enabled = true;
 		}
 
-		private void DisplayMessage(ref string text)
+		private void DisplayMessage(string text)
 		{
 			this.Status.Text = text;
 			// Refresh repaints the status bar at once, because the work runs on the UI thread and
