@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using System;
-using System.Runtime.CompilerServices;
 
 namespace Hello
 {
@@ -19,12 +18,12 @@ namespace Hello
 			{
 				throw new Exception("Error in registry.");
 			}
-			object objectValue2 = RuntimeHelpers.GetObjectValue(key.GetValue(ValueName));
-			if (objectValue2 == null)
+			object value = key.GetValue(ValueName);
+			if (value == null)
 			{
 				throw new Exception("Error in registry.");
 			}
-			return objectValue2.ToString();
+			return value.ToString();
 		}
 
 		public static string GetDllFolder()
