@@ -26,11 +26,11 @@ namespace Sample
         public StepChangedActionHandler StepChangedAction;
         public ProgressChangedActionHandler ProgressChangedAction;
 
-        #region Constructor
+        #region Private
         EngineLoader engineLoader;
         IReceiptRecognizer recognizer;
         IReceipt receipt;
-        #endregion Constructor
+        #endregion Private
 
         #region IDisposable Members
         /// <summary>

@@ -65,7 +65,7 @@ namespace Sample
         public static Rectangle convertRegionToRectangle(IRegion region) {
             // Null is allowed, for example for the purchase type, and comes back as an empty
             // rectangle that needs no highlight.
-            if (region == null) return Rectangle.Empty;; 
+            if (region == null) return Rectangle.Empty;
             return new Rectangle() {
                 X = region.BoundingRectangle.Left,
                 Y = region.BoundingRectangle.Top,

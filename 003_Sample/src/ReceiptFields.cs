@@ -182,7 +182,7 @@ namespace Sample
             if (taxField == null) return;
 
             // Stored in hundredths like the other money values. 550 is shown as "5.50".
-            decimal numberValue = (decimal)taxField.Value;
+            decimal numberValue = taxField.Value;
             numberValue /= 100;
 
             string value = numberValue.ToString("0.00");
@@ -294,7 +294,7 @@ namespace Sample
 
             // Money values are in hundredths, so 1999 becomes "19.99". The format uses the current
             // culture's decimal separator.
-            decimal numberValue = (decimal)moneyField.Value;
+            decimal numberValue = moneyField.Value;
             numberValue /= 100;
 
             string stringValue = numberValue.ToString("0.00");

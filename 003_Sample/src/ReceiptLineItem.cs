@@ -26,7 +26,7 @@ namespace Sample
 
             // Total is taken as hundredths of the currency unit. 1234 becomes 12.34 and is shown
             // as "12.34".
-            decimal total = (decimal)item.Total;
+            decimal total = item.Total;
             total /= 100;
 
             this.total = new ReceiptField("LineItem" + (index + 1) + ".Total",

@@ -12,15 +12,15 @@ namespace Sample.RecognizedData
 
 		/// <summary>
 		/// Joins characters from startIndex to endIndex inclusive; both have to be valid indexes
-		/// into Text.
+		/// into characters.
 		/// </summary>
-		public Word(int startIndex, int endIndex, List<Character> Text)
+		public Word(int startIndex, int endIndex, List<Character> characters)
 		{
 			var text = new StringBuilder();
 
 			// With startIndex greater than endIndex the text is empty.
 			for (int i = startIndex; i <= endIndex; ++i)
-				text.Append(Text[i].Value);
+				text.Append(characters[i].Value);
 
 			_text = text.ToString();
 			_startIndex = startIndex;
