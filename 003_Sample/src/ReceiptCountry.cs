@@ -6,7 +6,7 @@ namespace Sample
     internal class ReceiptCountry
     {
         /// <summary>
-        /// Wraps the enum value, probably so it can be held as an item in a list or combo box.
+        /// Wraps the enum value so that it can be held as an item of the country combo box.
         /// </summary>
         public ReceiptCountriesEnum Country;
 

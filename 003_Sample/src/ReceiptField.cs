@@ -15,7 +15,7 @@ namespace Sample
         #endregion Region convert
         private Color color;
 
-        // Standart colors for different fields
+        // Standard colors for different fields
         public static Color fieldColor = Color.Green;
         public static Color lineItemNameColor = Color.LightGreen;
         public static Color lineItemTotalColor = Color.Yellow;

@@ -27,7 +27,7 @@ namespace Sample
         }
         #endregion //Constructor
 
-        #region Public methodes
+        #region Public methods
 
         // Clears field list
         public void Clear()
@@ -45,7 +45,7 @@ namespace Sample
                 currency = receipt.Currency;
         }
 
-        #endregion //Public methodes
+        #endregion //Public methods
 
 
         #region Public properties
