@@ -34,7 +34,7 @@ namespace ReceiptCapture
             // the component alive; it is looked up only when the first handler is added.
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Identifies the outgoing event interface whose connection point is requested.
-            System.Guid guid = new System.Guid(new byte[]{48/*'0'*/, 16/*'\x10'*/, 0/*'\0'*/, 16/*'\x10'*/, 0/*'\0'*/, 0/*'\0'*/, 235/*'ë'*/, 69/*'E'*/, 152/*'\x0098'*/, 112/*'p'*/, 92/*'\\'*/, 49/*'1'*/, 76/*'L'*/, 17/*'\x0011'*/, 182/*'¶'*/, 63/*'?'*/});
+            System.Guid guid = typeof(DIReceiptRecognizerEvents).GUID;
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out pCP);
             m_ConnectionPoint = pCP;
 

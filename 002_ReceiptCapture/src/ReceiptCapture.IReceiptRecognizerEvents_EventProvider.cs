@@ -35,7 +35,7 @@ namespace ReceiptCapture
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Identifies this interface's outgoing event interface; it differs from the one used
             // by the DIReceiptRecognizer provider.
-            System.Guid guid = new System.Guid(new byte[]{47/*'/'*/, 16/*'\x10'*/, 0/*'\0'*/, 16/*'\x10'*/, 0/*'\0'*/, 0/*'\0'*/, 235/*'ë'*/, 69/*'E'*/, 152/*'\x0098'*/, 112/*'p'*/, 92/*'\\'*/, 49/*'1'*/, 76/*'L'*/, 17/*'\x0011'*/, 182/*'¶'*/, 63/*'?'*/});
+            System.Guid guid = typeof(IReceiptRecognizerEvents).GUID;
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out pCP);
             m_ConnectionPoint = pCP;
 
